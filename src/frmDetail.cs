@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using Solsys.slBase;
-using Solsys.slBase.extDefs;
+using Syvoza.slBase;
+using Syvoza.slBase.extDefs;
 
 namespace extFidelUpdate
 {
