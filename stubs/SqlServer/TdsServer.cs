@@ -232,22 +232,17 @@ namespace SqlServer
         {
             var message = new MemoryStream();
             var header = new byte[8];
+            type = 0;
             do
             {
                 if (!Fill(stream, header))
-                {
-                    type = 0;
                     return null;
-                }
                 var body = new byte[(header[2] << 8 | header[3]) - 8];
                 if (!Fill(stream, body))
-                {
-                    type = 0;
                     return null;
-                }
                 message.Write(body, 0, body.Length);
+                type = header[0];
             } while ((header[1] & 1) == 0);
-            type = header[0];
             return message.ToArray();
         }
 
