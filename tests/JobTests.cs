@@ -39,10 +39,12 @@ namespace extFidelUpdate.Tests
         }
 
         // J3, J4: "Ajout vente" opens frmAddVente; Ajouter writes one row on the card, then confirms.
+        // Without an amount, Ajouter says so and writes nothing.
         [Theory]
-        [InlineData(typeof(frmCaisse2), 7)]
-        [InlineData(typeof(frmDetail), 0)]
-        public void AddVenteWritesOneRowOnTheCard(Type screen, int idMag)
+        [InlineData(typeof(frmCaisse2), 7, "12.5")]
+        [InlineData(typeof(frmDetail), 0, "12.5")]
+        [InlineData(typeof(frmCaisse2), 7, "")]
+        public void AddVenteWritesOneRowOnTheCard(Type screen, int idMag, string montant)
         {
             defs.MyPoste.IdMag = 7;
             defs.gDBConfigMgr.cxString = "Data Source=127.0.0.1," + Port + ";User ID=sa;Password=sa;Connect Timeout=5";
@@ -69,7 +71,7 @@ namespace extFidelUpdate.Tests
                     {
                         clicked = true;
                         dialog.Controls["tbIdFidel"].Text = "4711";
-                        dialog.Controls["tbMontant"].Text = "12.5";
+                        dialog.Controls["tbMontant"].Text = montant;
                         // Clicked from the dialog's own loop: a tick does not come again before it returns.
                         dialog.BeginInvoke((Action)(() =>
                         {
@@ -94,6 +96,11 @@ namespace extFidelUpdate.Tests
             Assert.Null(error);
             Assert.Equal("Ajout fidélité", confirmation);
             var rows = Query("SELECT idCarteFidel, idMag, pVente, pVendu, description, quantite FROM CarteFidelDetail WHERE id > " + last);
+            if (montant.Length == 0)
+            {
+                Assert.Empty(rows);
+                return;
+            }
             Assert.Single(rows);
             Assert.Equal(new object[] { 4711L, (long)idMag, 12.5m, 12.5m, "Ajout manuel", 0L },
                          rows[0].Select((v, i) => i == 2 || i == 3 ? Convert.ToDecimal(v) : v is string ? v : Convert.ToInt64(v)));

@@ -239,6 +239,11 @@ namespace extFidelUpdate
 
 		private void Button1_Click(object sender, EventArgs e)
 		{
+            if (Convert.IsDBNull(tbIdFidel.Value) || Convert.IsDBNull(tbMontant.Value))
+            {
+                SyvozaMessage.Show("Saisir le code carte et le montant à ajouter", "Ajout fidélité");
+                return;
+            }
             using (dcFidelDataContext fidel = new dcFidelDataContext(defs.gDBConfigMgr.cxString))
             {
                 CarteFidelDetail detail = new CarteFidelDetail();
