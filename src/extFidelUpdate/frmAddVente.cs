@@ -207,17 +207,15 @@ namespace extFidelUpdate
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = new EventHandler(this.Button1_Click);
-                System.Windows.Forms.Button tmp = this._btAdd;
-                if (tmp != null)
+                EventHandler handler = new EventHandler(this.btAdd_Click);
+                if (this._btAdd != null)
                 {
-                    tmp.Click -= obj;
+                    this._btAdd.Click -= handler;
                 }
                 this._btAdd = value;
-                tmp = this._btAdd;
-                if (tmp != null)
+                if (this._btAdd != null)
                 {
-                    tmp.Click += obj;
+                    this._btAdd.Click += handler;
                 }
             }
         }
@@ -237,7 +235,7 @@ namespace extFidelUpdate
 			return base.ShowDialog();
 		}
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void btAdd_Click(object sender, EventArgs e)
 		{
             if (Convert.IsDBNull(tbIdFidel.Value) || Convert.IsDBNull(tbMontant.Value))
             {
