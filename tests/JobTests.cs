@@ -18,7 +18,7 @@ namespace extFidelUpdate.Tests
         static readonly string Db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fidel.db");
         static readonly int Port = TdsServer.Start(0, Db);
 
-        // J1, J2: the host asks each screen's class for its buttons and calls the method that a button names.
+        // The host asks each screen's class for its buttons and calls the method that a button names.
         [Theory]
         [InlineData(typeof(frmCaisse2), "rbTabGestion")]
         [InlineData(typeof(frmDetail), "rbTabFidel")]
@@ -38,7 +38,7 @@ namespace extFidelUpdate.Tests
             Assert.Equal(32, buttons[1].Image.Height);
         }
 
-        // J3, J4: "Ajout vente" opens frmAddVente; Ajouter writes one row on the card, then confirms.
+        // "Ajout vente" opens frmAddVente; Ajouter writes one row on the card, then confirms.
         // Without an amount, Ajouter says so and writes nothing.
         [Theory]
         [InlineData(typeof(frmCaisse2), 7, "12.5")]
